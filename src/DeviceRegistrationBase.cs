@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using Torritix.Client.Framework.Plugin.Communication.Interfaces;
 
 namespace Torritix.Client.Framework.Plugin.DeviceManager.Interfaces
@@ -136,28 +137,109 @@ namespace Torritix.Client.Framework.Plugin.DeviceManager.Interfaces
         public string TenantID { get; protected set; }
 
         /// <summary>
+        /// Gets the endpoint's locally detected service tag.
+        /// </summary>
+        public abstract string ServiceTag { get; }
+
+        /// <summary>
+        /// Gets the endpoint's service tag as defined by the server.
+        /// </summary>
+        public abstract string ServerDefinedServiceTag { get; }
+
+        /// <summary>
+        /// Gets the device validations of the endpoint.
+        /// </summary>
+        public abstract DeviceValidations DeviceValidations { get; }
+
+        /// <summary>
         /// Retrieves the device claim in JWT format
         /// </summary>
+        /// <param name="extraClaims">Claims to include in the token aside from the default ones</param>
         /// <returns>Device claim json string</returns>
-        public abstract string GetAuthorizationHeader();
+        public abstract string GetAuthorizationHeader(IDictionary<string, string> extraClaims = null);
+
+        /// <summary>
+        /// Retrieves the device claim in JWT format
+        /// </summary>
+        /// <param name="webProxy">WebProxy for communication</param>
+        /// <param name="extraClaims">Claims to include in the token aside from the default ones</param>
+        /// <returns>Device claim json string</returns>
+        public abstract string GetAuthorizationHeader(IWebProxy webProxy, IDictionary<string, string> extraClaims = null);
+
+        /// <summary>
+        /// Retrieves the device claim in JWT format
+        /// </summary>
+        /// <param name="webProxy">WebProxy for communication</param>
+        /// <param name="utcOffset">The time offset from UTC to use for expiration calculation</param>
+        /// <param name="extraClaims">Claims to include in the token aside from the default ones</param>
+        /// <returns>Device claim json string</returns>
+        public abstract string GetAuthorizationHeader(IWebProxy webProxy, TimeSpan? utcOffset, IDictionary<string, string> extraClaims = null);
+
+        /// <summary>
+        /// Retrieves the json source info used in the device claim
+        /// </summary>
+        /// <returns>Byte array of the source info json object</returns>
+        public abstract byte[] GetAuthorizationHeaderSourceInfo();
 
         /// <summary>
         /// Registers device endpoint if not previously registered
         /// </summary>
-        public abstract void RegisterEndpoint();
+        /// <returns>The reregister status</returns>
+        public abstract ReregisterStatus RegisterEndpoint();
+
+        /// <summary>
+        /// Registers device endpoint if not previously registered
+        /// </summary>
+        /// <param name="webProxy">WebProxy for communication</param>
+        /// <returns>The reregister status</returns>
+        public abstract ReregisterStatus RegisterEndpoint(IWebProxy webProxy);
+
+        /// <summary>
+        /// Registers device endpoint
+        /// </summary>
+        /// <param name="forceReregistration">force device registration again</param>
+        /// <returns>The reregister status</returns>
+        public abstract ReregisterStatus RegisterEndpoint(bool forceReregistration);
+
+        /// <summary>
+        /// Registers device endpoint
+        /// </summary>
+        /// <param name="forceReregistration">force device registration again</param>
+        /// <param name="webProxy">WebProxy for communication</param>
+        /// <returns>The reregister status</returns>
+        public abstract ReregisterStatus RegisterEndpoint(bool forceReregistration, IWebProxy webProxy);
                         
         /// <summary>
         /// Registers device endpoint to the given Tenant for first time if not previously registered
         /// </summary>
         /// <param name="tenantInfo">ITenantInfo containing Tenant name, TenantId, TenantPublicKey</param>
-        public abstract void RegisterEndpoint(ITenantInfo tenantInfo);
+        /// <returns>The reregister status</returns>
+        public abstract ReregisterStatus RegisterEndpoint(ITenantInfo tenantInfo);
+
+        /// <summary>
+        /// Registers device endpoint to the given Tenant for first time if not previously registered
+        /// </summary>
+        /// <param name="tenantInfo">ITenantInfo containing Tenant name, TenantId, TenantPublicKey</param>
+        /// <param name="webProxy">WebProxy for communication</param>
+        /// <returns>The reregister status</returns>
+        public abstract ReregisterStatus RegisterEndpoint(ITenantInfo tenantInfo, IWebProxy webProxy);
 
         /// <summary>
         /// Registers device endpoint to the given Tenant for first time if not previously registered
         /// </summary>
         /// <param name="tenantInfo">TenantInfo containing Tenant name, TenantId, TenantPublicKey</param>
         /// <param name="forceReregistration">force device registration again with new retrieved tenantpublickey</param>
-        public abstract void RegisterEndpoint(ITenantInfo tenantInfo, bool forceReregistration);
+        /// <returns>The reregister status</returns>
+        public abstract ReregisterStatus RegisterEndpoint(ITenantInfo tenantInfo, bool forceReregistration);
+
+        /// <summary>
+        /// Registers device endpoint to the given Tenant for first time if not previously registered
+        /// </summary>
+        /// <param name="tenantInfo">TenantInfo containing Tenant name, TenantId, TenantPublicKey</param>
+        /// <param name="forceReregistration">force device registration again with new retrieved tenantpublickey</param>
+        /// <param name="webProxy">WebProxy for communication</param>
+        /// <returns>The reregister status</returns>
+        public abstract ReregisterStatus RegisterEndpoint(ITenantInfo tenantInfo, bool forceReregistration, IWebProxy webProxy);
 
         /// <summary>
         /// MigrateToNewTenant will replace current registration context <see cref="IRegistrationStoreContext"/> with <paramref name="tenantInfo"/>

@@ -3,7 +3,7 @@ namespace Torritix.Client.Framework.Plugin.DeviceManager.Interfaces
     using System.ComponentModel;
     using System.Runtime.Serialization;
 
-    using Helper = Torritix.Client.Framework.Helper;
+    using Helper = Torritix.Client.Framework.Security;
 
     /// <summary>
     /// Object for holding device's information
