@@ -29,7 +29,7 @@ namespace Torritix.Client.Framework.Plugin.DeviceManager.Interfaces
         /// <returns>The hardware id and spec</returns>
         public override string ToString()
         {
-            return string.Format(CultureInfo.InvariantCulture, this.Id + ", " + this.Spec);
+            return string.Format(CultureInfo.InvariantCulture, "{0}, {1}", this.Id, this.Spec);
         }
 
         /// <summary>
@@ -56,11 +56,10 @@ namespace Torritix.Client.Framework.Plugin.DeviceManager.Interfaces
         /// <returns>True if the HardwareIds are the same. Otherwise, false.</returns>
         public bool Equals(HardwareId other)
         {
-            // Both fields compare case-insensitively, so "abc"/"x" equals "ABC"/"X". On a default
-            // instance Id is null, and this call throws NullReferenceException. A null Id or Spec
-            // on the other side just gives false.
-            return this.Id.Equals(other.Id, StringComparison.InvariantCultureIgnoreCase)
-                && this.Spec.Equals(other.Spec, StringComparison.InvariantCultureIgnoreCase);
+            // Both fields compare case-insensitively, so "abc"/"x" equals "ABC"/"X". A null Id or
+            // Spec, as on a default instance, equals only another null.
+            return string.Equals(this.Id, other.Id, StringComparison.InvariantCultureIgnoreCase)
+                && string.Equals(this.Spec, other.Spec, StringComparison.InvariantCultureIgnoreCase);
         }
 
         /// <summary>
@@ -70,9 +69,9 @@ namespace Torritix.Client.Framework.Plugin.DeviceManager.Interfaces
         public override int GetHashCode()
         {
             // Uses only Id with the same case-insensitive comparer, so equal values always hash
-            // alike. Values differing only in Spec share a hash but stay unequal. A null Id throws
-            // ArgumentNullException.
-            return StringComparer.InvariantCultureIgnoreCase.GetHashCode(this.Id);
+            // alike. Values differing only in Spec share a hash but stay unequal. A null Id hashes
+            // as an empty one.
+            return StringComparer.InvariantCultureIgnoreCase.GetHashCode(this.Id ?? string.Empty);
         }
 
         /// <summary>
@@ -83,8 +82,7 @@ namespace Torritix.Client.Framework.Plugin.DeviceManager.Interfaces
         /// <returns>True if the objects are the same. False otherwise.</returns>
         public static bool operator ==(HardwareId left, HardwareId right)
         {
-            // Delegates to Equals, so the left operand carries the same non-null Id and Spec
-            // precondition.
+            // Delegates to Equals.
             return left.Equals(right);
         }
 

@@ -11,7 +11,7 @@ namespace Torritix.Client.Framework.Plugin.DeviceManager.Interfaces.Tests
     public class HardwareIdTests
     {
         /// <summary>
-        /// Equality ignores case in both fields and a different spec is unequal.
+        /// Equality ignores case in both fields, a different spec is unequal, and the text keeps braces.
         /// </summary>
         [Fact]
         public void EqualityIgnoresCase()
@@ -24,6 +24,7 @@ namespace Torritix.Client.Framework.Plugin.DeviceManager.Interfaces.Tests
             Assert.Equal(id.GetHashCode(), upper.GetHashCode());
             Assert.True(id != new HardwareId { Id = "abc", Spec = "y" });
             Assert.Equal("abc, x", id.ToString());
+            Assert.Equal("{abc}, x", new HardwareId { Id = "{abc}", Spec = "x" }.ToString());
         }
 
         /// <summary>
