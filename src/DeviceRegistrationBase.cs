@@ -42,12 +42,12 @@ namespace Torritix.Client.Framework.Plugin.DeviceManager.Interfaces
         /// <summary>
         /// Signature algorithm used for device claim JWT to DDP. 'RS256' is the default algorithm
         /// </summary>
-        public string SignatureAlgorithm { get; set; } = "RS256";
+        public string SignatureAlgorithm { get; set; } = JWTHeader.AlgRsaPKCS1256;
         
         /// <summary>
         /// Authentication source used in DDP device authentication.  
         /// </summary>
-        public string AuthenticationSource { get; set; } = "x5t#S256";
+        public string AuthenticationSource { get; set; } = JWTHeader.AuthSha256CertificateHash;
 
         /// <summary>
         /// Starts at DefaultTokenLifetime, fifteen minutes, and is read-write per instance, so

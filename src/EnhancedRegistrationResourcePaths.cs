@@ -18,11 +18,11 @@ namespace Torritix.Client.Framework.Plugin.DeviceManager.Interfaces
         /// <summary>
         /// Gets or sets the register resource path.
         /// </summary>
-        public string Register { get; set; } = "devreg/api/v1/register";
+        public string Register { get; set; } = DefaultRegisterResourcePath;
 
         /// <summary>
         /// Gets or sets the challenge resource path.
         /// </summary>
-        public string Challenge { get; set; } = "devreg/api/v1/challenge";
+        public string Challenge { get; set; } = DefaultChallengeResourcePath;
     }
 }
