@@ -109,11 +109,10 @@ namespace Torritix.Client.Framework.Plugin.DeviceManager.Interfaces
                 }
 
                 // Verify the server url is a valid base URI
-                Uri baseUriTemp;
                 // The server URL must parse as an absolute URI, because the relative
                 // ServiceRelativeUri and GatewayProxyRelativeUri need an absolute base to resolve
                 // against. A relative value such as "api/v1" fails here.
-                if (!Uri.TryCreate(ServerCommunicationProvider.ServerInfo.ServerUrl, UriKind.Absolute, out baseUriTemp))
+                if (!Uri.TryCreate(ServerCommunicationProvider.ServerInfo.ServerUrl, UriKind.Absolute, out Uri baseUri))
                 {
                     // The message names ServerUrl and the Absolute kind, for example "The
                     // ServerUrl is an invalid Absolute Uri".
@@ -122,7 +121,7 @@ namespace Torritix.Client.Framework.Plugin.DeviceManager.Interfaces
 
                 // A new Uri is parsed on every read, so later changes to the provider's server URL
                 // show up without a cached value.
-                return baseUriTemp;
+                return baseUri;
             }
         }
         

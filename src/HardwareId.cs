@@ -40,9 +40,8 @@ namespace Torritix.Client.Framework.Plugin.DeviceManager.Interfaces
         public override bool Equals(object obj)
         {
             // A boxed null or any other type returns false.
-            if (obj is HardwareId)
+            if (obj is HardwareId hardwareId)
             {
-                HardwareId hardwareId = (HardwareId)obj;
                 return this.Equals(hardwareId);
             }
 
